@@ -349,7 +349,7 @@ namespace RsxOBEthernetIPPanel
                         panValueBuilder = panValueBuilder.Append(panValue[count].ToString().Trim());               
                     }
 
-                    if (panValueBuilder.ToString().StartsWith("\0"))
+                    if (panValueBuilder.ToString().StartsWith("\0", StringComparison.Ordinal))
                         break;
 
                     if (panValueBuilder.ToString().Contains("\0"))
