@@ -87,7 +87,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// A change coming from the model updates the boxes
+        /// A change coming from the model updates the boxes, but not once the panel is unlinked
         /// </summary>
         [Fact]
         public void ModelChangesUpdateTheBoxes()
@@ -104,6 +104,11 @@ namespace RsxOBEthernetIPPanel.Tests
                 Assert.True(Host.Find<CheckBox>(panel, "chkEnableEmail").Checked);
                 Assert.Equal("192.1.1.5", Host.Find<IPAddressControl>(panel, "iacIPAddress").Text);
                 Assert.Equal("A", Host.Find<TextBox>(panel, "tbEmailAddressVirtual").Text);
+
+                host.Attribute("EthernetIP", EWE).Value = 1;
+                panel.LinkInterface(false);
+                Host.Pump();
+                Assert.False(Host.Find<CheckBox>(panel, "chkEnableWeb").Checked);
             }
         }
     }

@@ -132,7 +132,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Run an action and close the message box it shows
+        /// Run an action and close the message box it shows (Mono keeps its text in msgbox_text)
         /// </summary>
         /// <param name="action">The action</param>
         /// <returns>The message shown, or null</returns>
