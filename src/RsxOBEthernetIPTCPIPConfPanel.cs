@@ -469,14 +469,14 @@ namespace RsxOBEthernetIPPanel
 
                 ReadLockedForChanges(controlParametersAttribute.AsString(), out stateForEthernetParameters);
 
-                tbDHCPDeviceName.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["DeviceName"]));
+                tbDHCPDeviceName.Enabled = !(stateForEthernetParameters.ContainsKey("DeviceName") && Convert.ToBoolean(stateForEthernetParameters["DeviceName"]));
                 if (stateForEthernetParameters.ContainsKey("AddressMode"))
                 {
                     cbIPMode.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["AddressMode"]));
                 }
                 else
                 {
-                    cbIPMode.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["DHCPEnabled"]));
+                    cbIPMode.Enabled = !(stateForEthernetParameters.ContainsKey("DHCPEnabled") && Convert.ToBoolean(stateForEthernetParameters["DHCPEnabled"]));
                 }
 
                 if (cbIPMode.Text.ToLowerInvariant().Equals("dhcp") || cbIPMode.Text.ToLowerInvariant().Equals("dcp") || cbIPMode.Text.ToLowerInvariant().Equals("bootp")) //DHCP
@@ -487,9 +487,9 @@ namespace RsxOBEthernetIPPanel
                 }
                 else
                 {
-                    iacIPAddress.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["IPAddress"]));
-                    iacSubnetMask.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["Subnet"]));
-                    iacGatewayAddress.Enabled = !(Convert.ToBoolean(stateForEthernetParameters["GatewayAddress"]));
+                    iacIPAddress.Enabled = !(stateForEthernetParameters.ContainsKey("IPAddress") && Convert.ToBoolean(stateForEthernetParameters["IPAddress"]));
+                    iacSubnetMask.Enabled = !(stateForEthernetParameters.ContainsKey("Subnet") && Convert.ToBoolean(stateForEthernetParameters["Subnet"]));
+                    iacGatewayAddress.Enabled = !(stateForEthernetParameters.ContainsKey("GatewayAddress") && Convert.ToBoolean(stateForEthernetParameters["GatewayAddress"]));
                 }
             }
 

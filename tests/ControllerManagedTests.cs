@@ -53,6 +53,23 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
+        /// A setting the controller's parameters leave out is not locked
+        /// </summary>
+        [Fact]
+        public void LeftOutSettingIsNotLocked()
+        {
+            string[] lines = File.ReadAllLines("managed.txt");
+            lines[1] = lines[1].Replace("<Parameter id=\"DeviceName\" value=\"line3-drive\" lockedForChanges=\"true\" />", string.Empty);
+            using (Host host = new Host(lines))
+            {
+                RsxOBEthernetIPTCPIPConfPanel panel = host.Show<RsxOBEthernetIPTCPIPConfPanel>();
+
+                Assert.True(Host.Find<TextBox>(panel, "tbDHCPDeviceName").Enabled);
+                Assert.False(Host.Find<IPAddressControl>(panel, "iacIPAddress").Enabled);
+            }
+        }
+
+        /// <summary>
         /// In DHCP mode the address boxes are disabled, even those the controller leaves unlocked
         /// </summary>
         [Fact]
