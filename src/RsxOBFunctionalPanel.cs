@@ -254,7 +254,10 @@ namespace RsxOBFunctionalPanel
                     comboBox.SelectedIndex = Convert.ToInt32(value);
                 });
                 comboBox.Items.Clear();
-                comboBox.Items.AddRange(attribute.ValueLabels);
+                if (attribute != null)
+                {
+                    comboBox.Items.AddRange(attribute.ValueLabels);
+                }
                 comboBox.SelectionChangeCommitted += this.ComboBox_SelectionChangeCommitted;
             }
             else

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
+using Example;
 using IPAddressControlLib;
 using Xunit;
 
@@ -77,6 +79,26 @@ namespace RsxOBEthernetIPPanel.Tests
                 Assert.Equal(2, host.Attribute("EthernetIP", "PRM#IPM|ATB#Value").Value);
                 Assert.False(address.Enabled);
                 Assert.False(Host.Find<IPAddressControl>(panel, "iacGatewayAddress").Enabled);
+            }
+        }
+
+        /// <summary>
+        /// An option board without the IP mode leaves its list empty and links the other settings
+        /// </summary>
+        [Fact]
+        public void NoIPModeLeavesTheListEmpty()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, File.ReadAllLines("device.txt").Where(line => !line.StartsWith("EthernetIP PRM#IPM|")));
+            Device device = new Device(TextWriter.Null);
+            device.Load(path);
+            File.Delete(path);
+            using (Form window = Program.CreateWindow(device, new DeviceServices(device.UmasFiles, TextWriter.Null)))
+            {
+                Host.Pump();
+                Control panel = window.Controls[0].Controls[2].Controls[0];
+                Assert.Empty(Host.Find<ComboBox>(panel, "cbIPMode").Items);
+                Assert.Equal("192.168.1.20", Host.Find<IPAddressControl>(panel, "iacIPAddress").Text);
             }
         }
 
