@@ -70,7 +70,7 @@ namespace Example
                 string rest = fields.Length > 2 ? fields[2] : string.Empty;
                 if (fields[0] == "file")
                 {
-                    this.UmasFiles[fields[1]] = Array.ConvertAll(rest.Split(' '), hex => Convert.ToByte(hex, 16));
+                    this.UmasFiles[fields[1]] = Array.ConvertAll(rest.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), hex => Convert.ToByte(hex, 16));
                 }
                 else
                 {

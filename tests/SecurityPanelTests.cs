@@ -88,12 +88,12 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// A level checks only its own password
+        /// A level checks only its own password; the file's line may double or end with a space
         /// </summary>
         [Fact]
         public void LevelChecksOnlyItsOwnPassword()
         {
-            using (Host host = new Host("file 65.5.0.0 " + OTHER_FILE))
+            using (Host host = new Host("file 65.5.0.0 " + OTHER_FILE.Replace("04 03", "04  03") + " "))
             {
                 RsxOBEthernetIPSecurityPanel panel = host.Show<RsxOBEthernetIPSecurityPanel>();
                 Assert.Equal(Properties.Resources.SECURITY_PWD_INCORRECT, Check(panel, 2, "USER", "MON"));
