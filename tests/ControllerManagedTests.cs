@@ -8,7 +8,7 @@ using Xunit;
 namespace RsxOBEthernetIPPanel.Tests
 {
     /// <summary>
-    /// Job 12: the TCP/IP settings managed by the controller
+    /// The TCP/IP settings managed by the controller
     /// </summary>
     public class ControllerManagedTests
     {

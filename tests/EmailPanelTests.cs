@@ -7,7 +7,7 @@ using Xunit;
 namespace RsxOBEthernetIPPanel.Tests
 {
     /// <summary>
-    /// Jobs 1 to 3: the e-mail and web panel
+    /// The e-mail and web panel
     /// </summary>
     public class EmailPanelTests
     {
@@ -17,7 +17,7 @@ namespace RsxOBEthernetIPPanel.Tests
         private const string EWE = "PRM#EWE|ATB#Value";
 
         /// <summary>
-        /// Job 1: the boxes show EWE's bits, a click writes them and the configure box follows
+        /// The boxes show EWE's bits, a click writes them and the configure box follows
         /// </summary>
         [Fact]
         public void EnableFlagsShowAndWriteEwe()
@@ -38,7 +38,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 2: the event boxes show ESP's bits and a click writes them
+        /// The event boxes show ESP's bits and a click writes them
         /// </summary>
         [Fact]
         public void EventBoxesShowAndWriteEsp()
@@ -58,7 +58,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 3: the server IP and the addresses show their parameters and are written on leaving
+        /// The server IP and the addresses show their parameters and are written on leaving
         /// </summary>
         [Fact]
         public void ServerIPAndAddressesShowAndWrite()

@@ -6,7 +6,7 @@ using Xunit;
 namespace RsxOBEthernetIPPanel.Tests
 {
     /// <summary>
-    /// Jobs 4 to 6: the security panel and UMAS file 65.5.0.0
+    /// The security panel and UMAS file 65.5.0.0
     /// </summary>
     public class SecurityPanelTests
     {
@@ -63,7 +63,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 4: a right pair opens the new-user part, a wrong one shows the error, an empty field does nothing
+        /// A right pair opens the new-user part, a wrong one shows the error, an empty field does nothing
         /// </summary>
         [Fact]
         public void CheckComparesWithTheDeviceFile()
@@ -103,7 +103,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 5: a new user and password are written back for the level, and read back as written
+        /// A new user and password are written back for the level, and read back as written
         /// </summary>
         [Fact]
         public void SubmitWritesTheLevelsUserAndPassword()
@@ -144,7 +144,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 6: after an administrator check, Reset sets monitor and setup back to USER
+        /// After an administrator check, Reset sets monitor and setup back to USER
         /// </summary>
         [Fact]
         public void ResetSetsMonitorAndSetupToUser()

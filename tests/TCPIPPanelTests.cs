@@ -10,7 +10,7 @@ using Xunit;
 namespace RsxOBEthernetIPPanel.Tests
 {
     /// <summary>
-    /// Jobs 7 to 11 and 13: the TCP/IP panel
+    /// The TCP/IP panel
     /// </summary>
     public class TCPIPPanelTests
     {
@@ -20,7 +20,7 @@ namespace RsxOBEthernetIPPanel.Tests
         private const string RDS = "PRM#RDS|ATB#Value";
 
         /// <summary>
-        /// Job 7 and its mapping: RDS selects rate and duplex, 0 auto-detect; the user's choice writes it
+        /// RDS selects rate and duplex, 0 auto-detect; the user's choice writes it
         /// </summary>
         [Fact]
         public void RateAndDuplexMapToRds()
@@ -52,7 +52,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 8: the IP mode list shows IPM; the fixed mode enables the address boxes, linked to
+        /// The IP mode list shows IPM; the fixed mode enables the address boxes, linked to
         /// the drive, and DHCP disables them
         /// </summary>
         [Fact]
@@ -103,7 +103,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 9: the services number shows EWE and writes it
+        /// The services number shows EWE and writes it
         /// </summary>
         [Fact]
         public void ServicesShowAndWriteEwe()
@@ -122,7 +122,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 10: the MAC address is shown read-only
+        /// The MAC address is shown read-only
         /// </summary>
         [Fact]
         public void MacAddressShown()
@@ -140,7 +140,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 11: the device name shows PAN0-7; Enter writes an odd-length name and hands it to
+        /// The device name shows PAN0-7; Enter writes an odd-length name and hands it to
         /// the UMAS display; it shows again after unlinking and linking
         /// </summary>
         [Fact]
@@ -169,7 +169,7 @@ namespace RsxOBEthernetIPPanel.Tests
         }
 
         /// <summary>
-        /// Job 13: the panel is disabled when the drive communicates by CANopen
+        /// The panel is disabled when the drive communicates by CANopen
         /// </summary>
         [Fact]
         public void CANopenDisablesThePanel()
