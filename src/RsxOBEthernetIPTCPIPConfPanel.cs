@@ -162,7 +162,7 @@ namespace RsxOBEthernetIPPanel
             }
 
             // Update IPM
-            else if (objectId == (object)cbIPMode)
+            else if (objectId == cbIPMode)
             {
                 UpdateIPMState(Convert.ToUInt16(newValue));
             }
@@ -279,11 +279,11 @@ namespace RsxOBEthernetIPPanel
         {
             if (this.InvokeRequired)
             {
-                MethodInvoker cd = () =>
+                MethodInvoker invoker = () =>
                     {
                         RsxOBEthernetIPTCPIPConfPanel_LabelToBeUpdatedBasedOnControlParameterEvent(labelValue, ethernetParameterList, ethernetRestParameterList);
                     };
-                this.BeginInvoke(cd);
+                this.BeginInvoke(invoker);
                 return;
             }
 
@@ -705,7 +705,7 @@ namespace RsxOBEthernetIPPanel
             }
         }
 
-        private void UpdateIPMState(ushort impValue)
+        private void UpdateIPMState(ushort ipmValue)
         {
             // Always change the panel parameter for IP mode selection
             SetOptionBoardPath();
@@ -719,7 +719,7 @@ namespace RsxOBEthernetIPPanel
             else
             {
                 SetDrivePath();
-                if (impValue == 0)
+                if (ipmValue == 0)
                 {
                     LinkIPAddressControlLib(true, iacIPAddress, EEPROM_IP_ADDRESS_PATH);
                     LinkIPAddressControlLib(true, iacSubnetMask, EEPROM_IP_MASK_PATH);
