@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -21,13 +23,22 @@ namespace RsxOBEthernetIPPanel.Tests
         /// </summary>
         /// <param name="lines">Device data lines replacing the sample's</param>
         public Host(params string[] lines)
+            : this(File.ReadAllLines("device.txt"), lines)
+        {
+        }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="sample">The sample's device data lines</param>
+        /// <param name="lines">Device data lines replacing the sample's</param>
+        public Host(IEnumerable<string> sample, params string[] lines)
         {
             this.Device = new Device(TextWriter.Null);
-            this.Device.Load("device.txt");
-            string extra = Path.GetTempFileName();
-            File.WriteAllLines(extra, lines);
-            this.Device.Load(extra);
-            File.Delete(extra);
+            string data = Path.GetTempFileName();
+            File.WriteAllLines(data, sample.Concat(lines));
+            this.Device.Load(data);
+            File.Delete(data);
 
             this.Services = new DeviceServices(this.Device.UmasFiles, TextWriter.Null);
             this.Reopen();

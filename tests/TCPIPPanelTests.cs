@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using Example;
 using IPAddressControlLib;
 using Xunit;
 
@@ -88,15 +87,9 @@ namespace RsxOBEthernetIPPanel.Tests
         [Fact]
         public void NoIPModeLeavesTheListEmpty()
         {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, File.ReadAllLines("device.txt").Where(line => !line.StartsWith("EthernetIP PRM#IPM|")));
-            Device device = new Device(TextWriter.Null);
-            device.Load(path);
-            File.Delete(path);
-            using (Form window = Program.CreateWindow(device, new DeviceServices(device.UmasFiles, TextWriter.Null)))
+            using (Host host = new Host(File.ReadAllLines("device.txt").Where(line => !line.StartsWith("EthernetIP PRM#IPM|"))))
             {
-                Host.Pump();
-                Control panel = window.Controls[0].Controls[2].Controls[0];
+                RsxOBEthernetIPTCPIPConfPanel panel = host.Show<RsxOBEthernetIPTCPIPConfPanel>();
                 Assert.Empty(Host.Find<ComboBox>(panel, "cbIPMode").Items);
                 Assert.Equal("192.168.1.20", Host.Find<IPAddressControl>(panel, "iacIPAddress").Text);
             }
